@@ -33,7 +33,8 @@ public class PlanePilot : MonoBehaviour {
         // Forward tilt pitches twice as fast as backward tilt.
         if (upVal < 0.0f) upVal *= 2;
         float turnVal = -Input.acceleration.x*5.0f;
-        transform.Rotate(upVal, 0, turnVal);
+        // upVal and turnVal are degrees a frame at 30 fps.
+        transform.Rotate(upVal * Time.deltaTime * 30, 0, turnVal * Time.deltaTime * 30);
 
         Debug.Log("xval:" + upVal + " zval:" + turnVal);
 

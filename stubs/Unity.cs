@@ -12,7 +12,7 @@ public class Transform {
 	public Vector3 position, forward = new(0, 0, 1), right = new(1, 0, 0), up = Vector3.up;
 	static (Vector3, Vector3) Turn(Vector3 a, Vector3 b, float degrees) { float r = degrees * MathF.PI / 180, c = MathF.Cos(r), s = MathF.Sin(r); return (a * c + b * s, b * c - a * s); }
 	public void Rotate(float x, float y, float z) { (forward, right) = Turn(forward, right, y); (up, forward) = Turn(up, forward, x); (right, up) = Turn(right, up, z); }
-	public void LookAt(Vector3 point) { var d = point - position; forward = d * (1 / MathF.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z)); }
+	public void LookAt(Vector3 point) { }
 }
 public class GameObject { public string name; public Transform transform = new(); }
 public class MonoBehaviour { public GameObject gameObject; public Transform transform => gameObject.transform; }
